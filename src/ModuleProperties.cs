@@ -32,7 +32,7 @@ namespace Agilent.B1500.Library.ServiceInterface {
         Binary = 0x40,
 
         /// <summary>all.</summary>
-        All = None | Permanent | Composite | Override | Delete | Deleted | Changed | Binary,
+        All = None | Permanent | Composite | Override | Delete | Deleted | Changed | Binary | GZipped,
 
         /// <summary>gzip-compressed data.</summary>
         GZipped = 0x80

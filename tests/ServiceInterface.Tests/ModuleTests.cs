@@ -21,7 +21,12 @@ namespace Agilent.B1500.Library.ServiceInterface.Tests {
             module.Remove();
             Assert.False(File.Exists(module.Path));
             Assert.True(module.IsDelete && module.IsComposite);
-            Directory.Delete(folder);
+
+            module.SetProperty(ModuleProperties.GZipped);
+            module.ResetProperty(ModuleProperties.All);
+            module.Save();
+            Assert.Equal("None", File.ReadAllText(module.Path));
+            Directory.Delete(folder, true);
         }
 
         [Fact]
