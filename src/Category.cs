@@ -40,11 +40,10 @@ namespace Agilent.B1500.Library.ServiceInterface {
             int hash = 5381;
 
             for (int i = 0; i < data.Length; ++i) {
-                int num = data[i];
                 // Each step is hash * 33 XOR byte. For "A" (65), 5381 * 33 = 177573, and 177573 ^
                 // 65 = 177636. Long names wrap past int range silently in the default unchecked
                 // context, but a checked build would throw OverflowException here.
-                hash = ((hash << 5) + hash) ^ (num);
+                hash = ((hash << 5) + hash) ^ data[i];
             }
             // The hash is not unique, so different type names can give equal values.
             return hash;
