@@ -109,7 +109,7 @@ namespace Agilent.B1500.Library.ServiceInterface {
         public FunctionModuleDeserializationException(string path, FunctionLibraryException e) : base(path, e) {
         }
 
-        public FunctionModuleDeserializationException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) {
+        public FunctionModuleDeserializationException(SerializationInfo info, StreamingContext context) : base(info, context) {
         }
     }
 
@@ -125,7 +125,7 @@ namespace Agilent.B1500.Library.ServiceInterface {
         public FunctionModuleSerializationException(string path, FunctionLibraryException e) : base(path, e) {
         }
 
-        public FunctionModuleSerializationException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) {
+        public FunctionModuleSerializationException(SerializationInfo info, StreamingContext context) : base(info, context) {
         }
     }
 
